@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace Tastebooky
+{
+    public class TileButton : Button
+    {
+    }
+}
