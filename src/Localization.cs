@@ -6,10 +6,7 @@ namespace Tastebooky
     {
         public static CultureInfo Culture { get; set; } = CultureInfo.CurrentUICulture;
 
-        private static string Text(string english, string polish)
-        {
-            return Culture.TwoLetterISOLanguageName == "pl" ? polish : english;
-        }
+        private static string Text(string english, string polish) => Culture.TwoLetterISOLanguageName == "pl" ? polish : english;
 
         public static string WarningDeleteRecipe => Text("Delete this recipe?", "Usunąć ten przepis?");
         public static string FindRecipe => Text("Find a recipe", "Znajdź przepis");
